@@ -44,7 +44,7 @@ namespace Tests {
             same(Color.Blue, at(bitmap, 49.5f, 49.5f, 44.5, 270));
         }
 
-        // At 60x100: radius (60-5)/2 = 27 around (30, 50), ellipse from (5, 25), 49 wide.
+        // At 60x100: radius (60-5)/2 = 27, ellipse from (5, 25), 49 wide, so the stroke's middle lies 24.5 from (29.5, 49.5).
         [Fact]
         public void AutoRadiusFollowsSize() {
             var bar = new CircularProgressBar { Size = new Size(100, 100) };
