@@ -109,10 +109,14 @@ namespace ProgressBar {
             }
         }
 
+        /// <summary>
+        /// Sets the arc's sweep, as ProgressAngle does, cut to whole degrees.
+        /// </summary>
         public float ProgressInDegree {
             get { return progressInDegree; }
             set {
                 progressInDegree = value;
+                valueTo = (int)value;
                 base.Invalidate();
             }
         }

@@ -42,6 +42,10 @@ namespace Tests {
             same(Color.Red, at(bitmap, 49.5f, 49.5f, 44.5, 135));
             same(Color.Blue, at(bitmap, 49.5f, 49.5f, 44.5, 45));
             same(Color.Blue, at(bitmap, 49.5f, 49.5f, 44.5, 270));
+
+            // ProgressInDegree sets the same sweep: 270° from 180° reaches 45°.
+            bar.ProgressInDegree = 270;
+            same(Color.Red, at(draw(bar), 49.5f, 49.5f, 44.5, 45));
         }
 
         // At 60x100: radius (60-5)/2 = 27, ellipse from (5, 25), 49 wide, so the stroke's middle lies 24.5 from (29.5, 49.5).
