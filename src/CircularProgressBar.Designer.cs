@@ -17,6 +17,11 @@ namespace ProgressBar
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                pathPen?.Dispose();
+                progressPen?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
