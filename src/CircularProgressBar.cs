@@ -17,8 +17,8 @@ namespace ProgressBar {
         private Rectangle pathRect;
         private int pathWidth;
         private int progressWidth;
-        private int valueFrom;
-        private int valueTo;
+        private int startAngle;
+        private int progressAngle;
         private Rectangle rect;
         private Pen progressPen;
         private Pen pathPen;
@@ -28,9 +28,9 @@ namespace ProgressBar {
         /// Graphics.DrawArc measures it.
         /// </summary>
         public int StartAngle {
-            get { return valueFrom; }
+            get { return startAngle; }
             set {
-                valueFrom = value;
+                startAngle = value;
                 base.Invalidate();
             }
         }
@@ -39,9 +39,9 @@ namespace ProgressBar {
         /// and 100 draw from 0° to 100°, and a negative sweep runs anticlockwise.
         /// </summary>
         public int ProgressAngle {
-            get { return valueTo; }
+            get { return progressAngle; }
             set {
-                valueTo = value;
+                progressAngle = value;
                 base.Invalidate();
             }
         }
@@ -116,7 +116,7 @@ namespace ProgressBar {
             get { return progressInDegree; }
             set {
                 progressInDegree = value;
-                valueTo = (int)value;
+                progressAngle = (int)value;
                 base.Invalidate();
             }
         }
@@ -147,8 +147,8 @@ namespace ProgressBar {
             pathColor = Color.Blue;
             progressWidth = 5;
             pathWidth = 5;
-            valueFrom = 0;
-            valueTo = 100;
+            startAngle = 0;
+            progressAngle = 100;
         }
 
         private void UserControl1_Load(object sender, EventArgs e) {
@@ -222,7 +222,7 @@ namespace ProgressBar {
                 progressPen.Width = progressWidth;
                 progressPen.Color = progressColor;
             }
-            g.DrawArc(progressPen, progressRect, valueFrom, valueTo);
+            g.DrawArc(progressPen, progressRect, startAngle, progressAngle);
         }
 
         private Color setColorsTransparacy(int transparent, Color color) {
