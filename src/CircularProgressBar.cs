@@ -93,7 +93,7 @@ namespace ProgressBar {
             get { return progressAlpha; }
             set {
                 progressAlpha = value;
-                progressColor = setColorsTransparacy(progressAlpha, progressColor);
+                progressColor = setColorAlpha(progressAlpha, progressColor);
                 base.Invalidate();
             }
         }
@@ -104,7 +104,7 @@ namespace ProgressBar {
             get { return pathAlpha; }
             set {
                 pathAlpha = value;
-                pathColor = setColorsTransparacy(pathAlpha, pathColor);
+                pathColor = setColorAlpha(pathAlpha, pathColor);
                 base.Invalidate();
             }
         }
@@ -225,8 +225,8 @@ namespace ProgressBar {
             g.DrawArc(progressPen, progressRect, startAngle, progressAngle);
         }
 
-        private Color setColorsTransparacy(int transparent, Color color) {
-            return Color.FromArgb(transparent, color);
+        private Color setColorAlpha(int alpha, Color color) {
+            return Color.FromArgb(alpha, color);
         }
     }
 }
