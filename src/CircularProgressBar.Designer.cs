@@ -41,7 +41,7 @@ namespace ProgressBar
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "UserControl1";
             this.Size = new System.Drawing.Size(88, 73);
-            this.Load += new System.EventHandler(this.UserControl1_Load);
+            this.Load += new System.EventHandler(this.CircularProgressBar_Load);
             this.ResumeLayout(false);
         }
 

@@ -151,7 +151,7 @@ namespace ProgressBar {
             progressAngle = 100;
         }
 
-        private void UserControl1_Load(object sender, EventArgs e) {
+        private void CircularProgressBar_Load(object sender, EventArgs e) {
             resizeCircle();
         }
 
